@@ -140,8 +140,7 @@ namespace UnityEngine
 
         public static bool HasKey(string key) => Read().ContainsKey(key);
 
-        public static float GetFloat(string key) =>
-            Read().TryGetValue(key, out string value) ? float.Parse(value, CultureInfo.InvariantCulture) : 0;
+        public static float GetFloat(string key) => float.Parse(Read()[key], CultureInfo.InvariantCulture);
 
         public static void SetFloat(string key, float value)
         {
