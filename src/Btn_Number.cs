@@ -595,7 +595,7 @@ public class Btn_Number : MonoBehaviour
             not_r_chance = Random.RandomRange(1, 101);
             if (not_r_chance <= chance)
             {
-                txt_txt[3].text = "Ты конечно же упорно сидел и читал всё что задавали и был единственным (ну почти), кто сделал это! Но вот результата это не принесло, увы.";
+                txt_txt[3].text = "Ты конечно же упорно сидел и читал всё что задавали и был единственным (ну почти), кто сделал это! И это принесло результат: учителя заметили твоё старание, а первые оценки в семестре - пятерки!";
             }
             else if (not_r_chance > chance)
             {
@@ -2050,8 +2050,9 @@ public class Btn_Number : MonoBehaviour
         // Restores the 50% base so the next answer is not built on the modifiers already added in
         // this round.
         chance = 50;
-        // Only the answer outcome in txt_txt[3] is cleared here.
+        // The answer outcome in txt_txt[3] and a timeout message in Result are cleared here.
         txt_txt[3].text = string.Empty;
+        Result.text = string.Empty;
         bd.question = string.Empty;
         // Which screen comes back depends on the inspector order of Panels: index 0 is hidden and
         // index 1 is shown.
