@@ -36,11 +36,11 @@ public class Btn_Number : MonoBehaviour
     /// <summary>
     /// Starts at 30 in Next_Phase. Timer_f decrements it before displaying it.
     /// </summary>
-    private int timertimer;
+    private int seconds_left;
     /// <summary>
     /// The last 1–100 roll.
     /// </summary>
-    private int not_r_chance;
+    private int roll;
     /// <summary>
     /// Success threshold in percent, compared against a roll of 1–100. It is reset to 50 at the
     /// start of each round and in Again_Btn. The rating modifiers are added to whatever value it
@@ -54,11 +54,11 @@ public class Btn_Number : MonoBehaviour
     /// Becomes true once the player answers. Moduliacia_Func clears it so the next round's
     /// countdown can report a timeout again.
     /// </summary>
-    private bool stop_this_fs;
+    private bool answered;
     /// <summary>
     /// Scenario n is stored at index n - 1, so the 16 entries cover scenarios 1–16.
     /// </summary>
-    private string[] text_text = new string[16];
+    private string[] scenario_text = new string[16];
     /// <summary>
     /// Each scenario n owns two twists, at indices 2n-2 and 2n-1. Sixteen scenarios need all 32
     /// entries.
@@ -113,7 +113,7 @@ public class Btn_Number : MonoBehaviour
     {
         // Cleared before anything else. A previous round that ended with an answer left it true,
         // which would make Timer_f skip the countdown and the timeout message.
-        stop_this_fs = false;
+        answered = false;
         for (int i = 0; i < Act_Obj.Length; i++)
         {
             Act_Obj[i].SetActive(true);
@@ -121,22 +121,22 @@ public class Btn_Number : MonoBehaviour
         // Refilled on every call with the same strings. The position of each entry is the scenario
         // number minus one. Reordering these means reordering the option labels below and the
         // outcome branches in Q_01 and Q_02 to match.
-        text_text[0] = "Впереди тебя ждет сложная контрольная.";
-        text_text[1] = "У тебя в учебке появилась новая девочка(мальчик). Она(или он) симпатичная(-ый-), но тебе не хватает смелости, чтобы подойти к ней(нему). И не нужно, ведь она(он) подошла(-ёл-) первой(-ым-)! Проявишь ли ты холод и покажешь ей(ему) свой пофигизм или попробуешь подмазаться?";
-        text_text[2] = "Время летней домашки. Ну или как минимум нужно не забыть всё, что эм... что там нужно не забыть за лето?";
-        text_text[3] = "Субботник. Тебя заставляют убирать листья в парке. Ведь это субботник - сделай хоть что-то полезное для общества!";
-        text_text[4] = "Вы продаете духи и туалетную воду, марки, которую нельзя называть. И вот заходит недовольный клиент. Он утверждает, что аромат этих духов испаряется буквально через 30 минут и хочет вернуть свои деньги.";
-        text_text[5] = "Во время практики, в офисе, ты замечаешь, как секретарша, женщина лет 40, ворует скрепки после работы, втихаря запихивая их в сумку.";
-        text_text[6] = "Обзвон людей и попытка навязать услуги фирмы - это та самая штука, которую ненавидят более 75% людей на всей Земле. Однако кто-то их осуществляет. И этот кто-то - ТЫ.";
-        text_text[7] = "Ты понимаешь, что не справляешься с поставленной задачей. Твои действия?";
-        text_text[8] = "Твой знакомый попросил помочь с переустановкой винды в ТВОЙ выходной.";
-        text_text[9] = "Начальник прибавил тебе работы, ссылаясь на твой профессионализм... Или он просто помыкает легкой жертвой, которая не может постоять за себя?";
-        text_text[10] = "Ты видишь, как стажер не справляется с обязанностями, но он понравился тебе как человек. Веселый, старательный, аккуратный, но... Это не его работа.";
-        text_text[11] = "Во время рабочего процесса, твою дорогу перешла 'Яжматерь' и пытается вылить на тебя тонну грязи, связанной с не профессионализмом, кретинизмом, мозгое... единством и всё такое";
-        text_text[12] = "Один из ваших подчиненных хочет оспорить ВАШ авторитет! Что предпринять?";
-        text_text[13] = "Вы узнали об интимной связи ваших подчиненных. Они краснеют, не знают что делать. Говорят, что любят друг друга.";
-        text_text[14] = "Вашей команде поручили сложный проект. Команда не успевает в срок. Как руководитель - вы должны выбить еще недельку овер-дедлайна!";
-        text_text[15] = "Ваша подчиненная собирается уйти на больничный, а заменить её некому.";
+        scenario_text[0] = "Впереди тебя ждет сложная контрольная.";
+        scenario_text[1] = "У тебя в учебке появилась новая девочка(мальчик). Она(или он) симпатичная(-ый-), но тебе не хватает смелости, чтобы подойти к ней(нему). И не нужно, ведь она(он) подошла(-ёл-) первой(-ым-)! Проявишь ли ты холод и покажешь ей(ему) свой пофигизм или попробуешь подмазаться?";
+        scenario_text[2] = "Время летней домашки. Ну или как минимум нужно не забыть всё, что эм... что там нужно не забыть за лето?";
+        scenario_text[3] = "Субботник. Тебя заставляют убирать листья в парке. Ведь это субботник - сделай хоть что-то полезное для общества!";
+        scenario_text[4] = "Вы продаете духи и туалетную воду, марки, которую нельзя называть. И вот заходит недовольный клиент. Он утверждает, что аромат этих духов испаряется буквально через 30 минут и хочет вернуть свои деньги.";
+        scenario_text[5] = "Во время практики, в офисе, ты замечаешь, как секретарша, женщина лет 40, ворует скрепки после работы, втихаря запихивая их в сумку.";
+        scenario_text[6] = "Обзвон людей и попытка навязать услуги фирмы - это та самая штука, которую ненавидят более 75% людей на всей Земле. Однако кто-то их осуществляет. И этот кто-то - ТЫ.";
+        scenario_text[7] = "Ты понимаешь, что не справляешься с поставленной задачей. Твои действия?";
+        scenario_text[8] = "Твой знакомый попросил помочь с переустановкой винды в ТВОЙ выходной.";
+        scenario_text[9] = "Начальник прибавил тебе работы, ссылаясь на твой профессионализм... Или он просто помыкает легкой жертвой, которая не может постоять за себя?";
+        scenario_text[10] = "Ты видишь, как стажер не справляется с обязанностями, но он понравился тебе как человек. Веселый, старательный, аккуратный, но... Это не его работа.";
+        scenario_text[11] = "Во время рабочего процесса, твою дорогу перешла 'Яжматерь' и пытается вылить на тебя тонну грязи, связанной с не профессионализмом, кретинизмом, мозгое... единством и всё такое";
+        scenario_text[12] = "Один из ваших подчиненных хочет оспорить ВАШ авторитет! Что предпринять?";
+        scenario_text[13] = "Вы узнали об интимной связи ваших подчиненных. Они краснеют, не знают что делать. Говорят, что любят друг друга.";
+        scenario_text[14] = "Вашей команде поручили сложный проект. Команда не успевает в срок. Как руководитель - вы должны выбить еще недельку овер-дедлайна!";
+        scenario_text[15] = "Ваша подчиненная собирается уйти на больничный, а заменить её некому.";
 
         // Twists are stored in pairs, two per scenario, in scenario order. For example, entries 0
         // and 1 belong to scenario 1 and entries 30 and 31 to scenario 16.
@@ -283,7 +283,7 @@ public class Btn_Number : MonoBehaviour
         // The scenario text is read at phase_01 - 1, so phase_01 must be 1–16 here. After
         // Again_Btn it is 0. If prof was not set to 1–4 before this call, the index becomes -1 and
         // the array access throws IndexOutOfRangeException.
-        txt_txt[0].text = string.Empty + text_text[bd.phase_01 - 1];
+        txt_txt[0].text = string.Empty + scenario_text[bd.phase_01 - 1];
         // Every round starts from an even 50%. It must be reset before each answer, because Q_01
         // and Q_02 add the modifiers to the current value. For example, ratings 1, 1, 1 give 63.
         // Without the reset, a second resolution would give 76.
@@ -391,7 +391,7 @@ public class Btn_Number : MonoBehaviour
         Q_u_e_s_t[1].SetActive(true);
         // The coroutine decrements before it displays, so the first value shown is 29 and the last
         // is 0.
-        timertimer = 30;
+        seconds_left = 30;
         // Q_01 and Q_02 stop this countdown only through timer_co. Each call here replaces the
         // stored handle with the new coroutine.
         timer_co = StartCoroutine(Timer_f());
@@ -413,14 +413,14 @@ public class Btn_Number : MonoBehaviour
         // Moduliacia_Func clears the flag before the round. This check therefore only skips the
         // countdown when the coroutine starts right after an answer without that reset, for
         // example when Next_Phase is called on its own.
-        if (!stop_this_fs)
+        if (!answered)
         {
-            // Runs a fixed 30 ticks of one second each, regardless of the value timertimer started
-            // with.
+            // Runs a fixed 30 ticks of one second each, regardless of the value seconds_left
+            // started with.
             for (int i = 0; i < 30; i++)
             {
-                timertimer--;
-                Timer_t.text = string.Empty + timertimer;
+                seconds_left--;
+                Timer_t.text = string.Empty + seconds_left;
 
                 yield return new WaitForSeconds(1);
             }
@@ -431,7 +431,7 @@ public class Btn_Number : MonoBehaviour
             Q_u_e_s_t[1].SetActive(false);
             // Checked again after the waits, so an answer given during the countdown never also
             // gets the timeout message, even if this coroutine kept running.
-            if (!stop_this_fs)
+            if (!answered)
             {
                 Result.text = "Ты не успел принять решение. Что ж... Удача же, приняла решение за тебя, но оно - неизвестно. Почему? Неверно. Из-за чего? Верно. Твоей нерешительности! Ты провалили стресс-тест. Действуй быстрее в следующий раз. 'Куй железо, пока горячо!'";
             }
@@ -450,7 +450,7 @@ public class Btn_Number : MonoBehaviour
     /// </summary>
     public void Q_01()
     {
-        // Branches are keyed by phase_01 in the same order as text_text. Branch 1 is the test
+        // Branches are keyed by phase_01 in the same order as scenario_text. Branch 1 is the test
         // scenario and branch 16 the sick-leave scenario. If phase_01 matches no branch, no
         // outcome is written and txt_txt[3] keeps its previous text.
         if (bd.phase_01 == 1)
@@ -496,12 +496,12 @@ public class Btn_Number : MonoBehaviour
             // The upper bound 101 is excluded, so the roll is 1–100 inclusive. Success when roll
             // <= chance gives exactly chance percent. For example, chance 56 succeeds on rolls
             // 1–56, which is 56 of 100.
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Часть вопросов была действительно очень простой, а на часть - ты смог угадать ответ верно! Ты получили 4. С минусом.";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Ты не смог правильно ответить ни на один ответ, а из угаданных - лишь 2 были верными! Это провал, это двойка.";
             }
@@ -544,12 +544,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Есть такие люди, которые способны проломить любую преграду. Даже холодное отношение к ним! Человек перед тобой - из таких! Этот человек окутал тебя заботой, теплом и вниманием. Тебе повезло";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Твоё холодное отношение никак не повлияло на неё(него). Оно повлияло лишь на тебя. Оставив тебя одного в твоём холодном, темном, мирке. Что ж, возможно однажды тебе повезет больше, НО НЕ СЕЙЧАС.";
             }
@@ -592,12 +592,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Ты конечно же упорно сидел и читал всё что задавали и был единственным (ну почти), кто сделал это! И это принесло результат: учителя заметили твоё старание, а первые оценки в семестре - пятерки!";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Ты конечно же упорно сидел и читал всё что задавали и был единственным (ну почти), кто сделал это! Но вот результата это не принесло, увы.";
             }
@@ -640,12 +640,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Это было не очень сложно. Ты и твои одноклассники убирали листья, но зато пообщались и развеялись. Дота никуда не уйдет, в отличие от задора юности!";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Очередной выходной - просто и бесполезно выброшен в мусорную корзину. Вместе со всеми листьями, которые уже на следующей неделе выпадут снова.";
             }
@@ -688,12 +688,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Вы обратились к старшему продавцу, он грамотно разрулил вопрос, а ты получил ценный рабочий опыт.";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Вы обратились к старшему продавцу, он увидел вскрытый флакон, недовольного покупателя и сделал возврат. Вот только продукция уже вскрыта. И это вычтут из ТВОЕЙ зарплаты!";
             }
@@ -736,12 +736,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Босс поблагодарил тебя за то, что ты рассказал ему про этот случай. Но он итак знал об этом и уже делал выговор. Видимо, будет искать иное решение.";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Оказалось, что босс и эта сотрудница - друзья. У неё дети и у них сейчас сессия, поэтому нужно много бумаги и скрепок. А вообще - это не ваше дело и нужно следить за своей работой! Теперь ты краснеешь...";
             }
@@ -784,12 +784,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Пришел твой начальник, сделал вид, что записывает претензию, закончил разговор и рассмеялся. У тебя не будет проблем, ведь база данных телефонов - всё равно нелегальная, а значит и претензии - не действительные";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Кажется твой начальник был разочарован в твоем умении общения, стрессоустойчивости и решения конфликтов... Он лишил тебя премии.";
             }
@@ -832,12 +832,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Коллектив у тебя попался - крайне хороший! Они с удовольствием помогли тебе, разъяснили некоторые аспекты твоей работы и помогли решить проблемную ситуацию.";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Коллегам совершенно нет дела до твоих проблем. Твои проблемы - это твои проблемы. Кажется тебе с ними не повезло...";
             }
@@ -880,12 +880,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Ты удачно и довольно быстро переустановил винду своему знакомому. У него довольно мощный игровой пк с быстрым SSD. А еще вы неплохо пообщались, ведь он - веселый парень. Настроение стало позитивным на весь день!";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Всё тянулось очень медленно, это заняло более 2 часов... Переустановка драйверов, программ, копирование со старой флешки... Знакомый вечно ворчал, это всё давило на твой мозг. В итоге, ты вернулся домой лишь вечером, с головной болью и полностью измотанный.";
             }
@@ -928,12 +928,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Работа - есть работа. Возможно, именно благодаря таким обязанностям, ты сможешь продвинуться по карьере. Ты сделал всё грамотно, правильно. И это возымело успех - начальник уже здоровается с тобой лично, рукопожатием!..";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Ты старался как мог, но твой босс не просто не оценил тебя, но еще и раскритиковал, ведь ты 'не правильно указал данные тут, тут и вот тут!!!'. Еще бы, это ведь НЕ твоя основная работа, на которую ты угробил 2 выходных... Теперь ты еще остался и без премии.";
             }
@@ -976,12 +976,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Ты решил обговорить с новичком об увольнении. На удивление, он сам был не против. Более того, он первый начал разговор с того, что не готов к этой должности. Через несколько дней, ты нашел куда более лучшего кандидата!";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Новичок попался не простой... Сын судьи. Начались месяцы разбирательства. Один за другим. А место было занято новичком. Фирма теряла прибыль, слухи про то, что ты - тиран, распространялись... Это сильно ударило по имиджу и бизнесу.";
             }
@@ -1024,12 +1024,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Видя то, как вы терпите весь тот понос и всю ту гниль, что выливается на вас, руководитель вашего отдела сама наорала на эту 'мадам' и похвалила вас за терпение. + отношение с руководством!";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Видя твою пассивную позицию, к 'яжматери' присоединились другие (и откуда они берутся? с собой таскают друг друга?), в итоге вечером у тебя началась сильная мигрень, а всю неделю было подавленное настроение.";
             }
@@ -1072,12 +1072,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Вы - не вы, когда кто-то хочет оспорить ваш авторитет! Вызвав на ковёр этого 'бунтовщика', вы прямо и открыто стали угрожать ему увольнением, урезанием з/п и лишением премии, а так же плохой отметкой в личном деле, плохими рекомендациями и т.д. Ваше влияние подействовало. Сотрудник теперь - крайне послушный.";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Всё оказалось сложнее, чем вы представляли. А именно - под его слова 'вписались' почти все сотрудники. Кажется назревает корпоративный бунт, что уже грозит простоями, задержками в работе и кучей проблем с поставщиками... Простыми словами вопрос было не решить - пришлось выписывать доп. премии...";
             }
@@ -1120,12 +1120,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Вы прекрасно знаете, чем заканчивают все эти романчики на работе - плохими сроками, неудачными проектами и провальными идеями. На работе нужно думать лишь об одном - работе! Пускай эти нюни разводят дома, а сейчас вы развели их на штраф.";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Вы попытались среагировать на ситуацию крайне жестко и демократично, но на ваши действия - нашлись противодействия. Коллектив поддержал парочку и сплотился вокруг них. Вас переставили перед фактом - или отменить решение о штрафе или производство 'встанет'. У вас не встал интерес к этому, пришлось... Прогнуться под давлением...";
             }
@@ -1168,12 +1168,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Стрессоустройчивость - одно из тех качеств, за которые вам платят. А еще за сроки. Вы ускорили команду и сами работали без выходных. Что ж, всё получилось и все довольны неплохой премией за успешную сделку.";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Вы стали подгонять команду и пытаться разобраться в ситуации сами, но всё стало лишь хуже, т.к. вы не очень понимали технические моменты их работы, а команде еще приходилось отвлекаться на вас. Вы не успели вовремя и сделка сорвалась.";
             }
@@ -1216,12 +1216,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Она - хороший сотрудник. И человек. Вы тоже. Понимая то, что поиск сотрудницы в короткие сроки, может отнять много сил и денег, вы решили просто задобрить её дополнительной премией, не очень большой, но куда более приемлемой для вас, чем поиск нового сотрудника.";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Ваши уговоры привели лишь к скандалу. Она - человек, а не ваша кукла. Она тоже может заболеть. И ей необходимо лечение, по дмс, минимум на неделю. Теперь вы не просто вынуждены искать сотрудника в кратчайшие сроки, но и отношение с сотрудниками ухудшено.";
             }
@@ -1235,7 +1235,7 @@ public class Btn_Number : MonoBehaviour
         }
         // Set in addition to StopCoroutine, so the second check in Timer_f suppresses the timeout
         // message if that coroutine is still running.
-        stop_this_fs = true;
+        answered = true;
         Q_u_e_s_t[0].SetActive(false);
         Q_u_e_s_t[1].SetActive(false);
     }
@@ -1250,7 +1250,7 @@ public class Btn_Number : MonoBehaviour
 	public void Q_02()
     {
         // Same scenario order as in Q_01. A new scenario needs a branch here, a branch in Q_01, an
-        // entry in text_text, two in dop_phase and a label pair in Moduliacia_Func.
+        // entry in scenario_text, two in dop_phase and a label pair in Moduliacia_Func.
         if (bd.phase_01 == 1)
         {
             if (bd.i_am_prof == 1)
@@ -1290,12 +1290,12 @@ public class Btn_Number : MonoBehaviour
                 chance -= 2;
             }
             // Same 1–100 roll as in Q_01, against the chance built by the modifiers just above.
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Учитель был не слишком внимательный, видимо ему платят вовсе не за это (ну да). Ты с легкостью загуглил бОльшую часть. 4-ка твоя!";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Учитель постоянно смотрел на аудиторию, а когда отворачивался - ты не мог найти нужный ответ. Сколько же спама и ненужных сайтов в инете?! Да и связь не очень! И батарейка почти села! Ты провалил. Это двойка!";
             }
@@ -1338,12 +1338,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Симпатия, проявление эмоций, смех. Всё это - то, что помогло тебе сблизиться с этим человеком. А еще твоя решимость! Вот это - удача.";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Твой напор лишь вогнал в краску и тебя и того человека. К чему столько внимания к новичку? Твои одноклассники стали смеяться уже над тобой, а не с тобой. А тот человек - просто игнорит тебя. Видимо, удача улыбнулась, но не тебе. Возможно, над тобой...";
             }
@@ -1386,12 +1386,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Придя после лета, никто особо не спрашивал домашку. Все восхищались, как выросли девочки.. Ну и мальчики тоже. А про домашку не особо кто-то спрашивал.";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Ты забыл все формулы геометрии, не прочитал литературу. У тебя появились неуды в первом же семестре и ты потерял множество нервов. Стоило ли оно того? Не думаю.";
             }
@@ -1434,12 +1434,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Подумаешь, какой-то там субботник! Нужно уметь ценить своё время, именно поэтому ты и прогулял его. Уже в понедельник, все угрозы про отсутствие кого-либо на субботнике были забыты.";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Ты прогулял субботник, а в понедельник тебя стали ругать, было довольно стыдно, ведь ты - прыщ на тебе общества! Конечно... Это не сильно повлияло на твою самооценку.";
             }
@@ -1482,12 +1482,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Ты настоял на том, что флакон уже вскрыт, а значит возврату не подлежит! Покупатель потребовал книгу жалоб. Написал на тебя жалобу. Но кому какое дело? Их никто не читает...";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Ты стал спорить с покупателем. Это услышали другие покупатели. Началась небольшая перепалка, подошел старший и всё разрулил. Выписав тебе выговор в личное дело и лишив премии...";
             }
@@ -1530,12 +1530,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Ты решил ничего не говорить начальнику, а просто запилить посты в соц. сети. Получилось ли у тебя срубить много лайков? Да. Стал ли ты себя чувствовать как-то не правильно? Конечно же нет!";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Ты решил ничего не говорить начальнику, а просто запилить посты в соц. сети. Но кое чего, ты не учел. А точнее, кое кого. Начальник тоже человек! (вау?!) и у него тоже есть страница в соц. сетях. И он крайне негативно высказался по данному вопросу, но уже в рабочее время и прямо тебе в лицо.";
             }
@@ -1578,12 +1578,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Начальник ничего не узнал, это просто обычная угроза, многочисленная, крайне обычная и совершенно бесполезная.";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Видимо тебе не повезло, начальник узнал о звонке и взбесился твоим, крайне безответственным и глупым поступком! Выговор, лишении премии, а так же, возможно, тебя ждет увольнение...";
             }
@@ -1626,12 +1626,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Грызть гранит науки - бывает очень полезно. А еще гуглить. Спрашивать на специализированных форумах и сайтах. Твои знания и проф. навыки значительно выросли!";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Ты искал везде. Ты искал как мог. Увы, всё тщетно. Нет решения многих рабочих аспектов. Кажется, в этом месяце зарплата будет на 1 премию меньше...";
             }
@@ -1674,12 +1674,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Твои слова - возымели эффект. Знакомый понял, что ты не очередной беспомощный червь, а настоящий человек. Личность. Он предложил за работу ту сумму, которая устроила вас обоих.";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Ты отказал ему и он обиделся на тебя. А жаль, работы то было на 20 минут, причем комп сам бы всё сделал... А теперь ты остался без друга, который мог бы выручить тебя в ТВОЕЙ сложной, жизненной ситуации.";
             }
@@ -1722,12 +1722,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Дело оказалось простым, ты с легкостью справился, за что получил похвалу и знак благодарности, в виде повышенной премии!";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Ты крупно облажался, босс наорал на тебя и кажется скоро тебе придется более качественно искать... новую работу или способ сохранить текущую должность...";
             }
@@ -1770,12 +1770,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Ты решил поговорить с новичком о его навыках. Но он первый начал разговор с того, что не готов к этой должности. В итоге - он написал заявление по собственному желанию, а через несколько дней, ты нашел куда более умелого кандидата!";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Новичок попался не простой... Сын судьи. Начались месяцы разбирательства. Один за другим. А место было занято новичком. Фирма теряла прибыль, слухи про то, что ты - тиран, распространялись... Это сильно ударило по имиджу и бизнесу.";
             }
@@ -1818,12 +1818,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Видя то, что у вас есть стальные нервы, характер и прочее - 'яжматерь' вынуждена отступить и по умерить свой праведный пыл. Вы же окрыленные победой справились в этом не легком бою. Но вот только, головная боль никуда не денется, увы.";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "На вашу перепалку пришел твой босс. Долго не разбираясь, ОНА сделала тебе выговор и стала любезничать с твои оппонентом... Кажется ты смекнул в чем дело, но сделать ничего не смог... Увы, это поражение. Это минус премия.";
             }
@@ -1866,12 +1866,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Поговорив с этим бунтарем наедине, вы оба пришли к компромиссу. Ваш авторитет укрепился, а у бунтаря появилась мотивация в виде 'будущего повышения'. Хех. Ну он и глупец... Ваше бахвальство не знает границ!";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Бунтарь был не против решить вопрос мирным путём и закончить попытки подорвать ваш авторитет. Вот только стоило ли это того?.. А конкретно - повышение его оклада и дополнительная премия... + это вызвало определенные вопросы и недовольство у других сотрудников...";
             }
@@ -1914,12 +1914,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Вы, буквально, благословили парочку, дав им пару выходных (НО НЕ БОЛЬШЕ!!!). Они были вам очень благодарны и пообещали назвать своего первого сына(ну или дочку) вашим именем. Ах! Влюбленные врунишки ;)";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Вы ослабили хватку и этим воспользовались другие. Кто-то что-то сказал кому-то и вот у вас на рабочем месте уже беременная мадам, которая не желает перетрудиться, а уволить её у вас просто не получится, ведь согласно кодексу РФ... Ой да просто не получится - хватку то вы уже потеряли!";
             }
@@ -1962,12 +1962,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Вы, как истинный босс, взяли быка за рога и стали договариваться на более приемлемые сроки. Ваш бизнес партнер, согласился и вы продлили дедлайн. Теперь команда справится в срок!";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Ваши попытки выбить дополнительные дни, провались. Переговоры зашли в тупик. Партнеры поняли, что ваша команда не справляется. Кажется, вы потеряли крупный заказ, партнеров, время и рубли.";
             }
@@ -2010,12 +2010,12 @@ public class Btn_Number : MonoBehaviour
             {
                 chance -= 2;
             }
-            not_r_chance = Random.RandomRange(1, 101);
-            if (not_r_chance <= chance)
+            roll = Random.RandomRange(1, 101);
+            if (roll <= chance)
             {
                 txt_txt[3].text = "Вы на удивление быстро нашли временную замену. Она оказалась очень профессиональным работником, грамотно справлялась и теперь, у вас уже есть достойный кандидат, если он понадобиться.";
             }
-            else if (not_r_chance > chance)
+            else if (roll > chance)
             {
                 txt_txt[3].text = "Вы не смогли найти квалифицированного работника за столь короткий срок. Ваша компания встала и вы потеряли очень крупные суммы.";
             }
@@ -2026,7 +2026,7 @@ public class Btn_Number : MonoBehaviour
         {
             StopCoroutine(timer_co);
         }
-        stop_this_fs = true;
+        answered = true;
         Q_u_e_s_t[0].SetActive(false);
         Q_u_e_s_t[1].SetActive(false);
     }

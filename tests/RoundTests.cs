@@ -15,7 +15,7 @@ public class RoundTests : SceneTest
 
         int scenario = Bd.phase_01;
         Assert.InRange(scenario, 5, 8);
-        Assert.Equal(Round<string[]>("text_text")[scenario - 1], Text("Scenario"));
+        Assert.Equal(Round<string[]>("scenario_text")[scenario - 1], Text("Scenario"));
         Assert.Contains(Bd.phase_02, new[] { 2 * scenario - 1, 2 * scenario });
         Assert.Equal(Round<string[]>("dop_phase")[Bd.phase_02 - 1], Text("Twist"));
         Assert.NotEmpty(Text("Option 1"));
@@ -139,7 +139,7 @@ public class RoundTests : SceneTest
                 Click(answer);
 
                 Assert.Equal(chance, Round<int>("chance"));
-                Assert.InRange(Round<int>("not_r_chance"), 1, 100);
+                Assert.InRange(Round<int>("roll"), 1, 100);
                 Assert.NotEmpty(Text("Outcome"));
             }
         }
@@ -154,7 +154,7 @@ public class RoundTests : SceneTest
             Click("Again_Btn", "I_Am_Prof_Check 1");
             Bd.phase_01 = 1;
             Click("Q_01");
-            bool won = Round<int>("not_r_chance") <= 56;
+            bool won = Round<int>("roll") <= 56;
             outcomes.Add((won, Text("Outcome").StartsWith("Часть вопросов была действительно очень простой")));
         }
         Assert.Equal(new[] { (false, false), (true, true) }, outcomes.OrderBy(o => o));
