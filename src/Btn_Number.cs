@@ -1,4 +1,4 @@
-using System.Collections.Generic;
+using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
 /// <summary>
@@ -408,7 +408,7 @@ public class Btn_Number : MonoBehaviour
     /// no answer arrived the timeout message is written to Result. A timeout writes no outcome into
     /// txt_txt[3].
     /// </summary>
-    private System.Collections.IEnumerator Timer_f()
+    private IEnumerator Timer_f()
     {
         // Moduliacia_Func clears the flag before the round. This check therefore only skips the
         // countdown when the coroutine starts right after an answer without that reset, for
